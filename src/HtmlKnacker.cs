@@ -3,6 +3,7 @@ using System.Linq;
 using System.Web;
 
 using System.Configuration;
+using System.IO;
 using System.Net;
 using System.Text;
 
@@ -135,7 +136,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(strFile), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(strFile)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -191,7 +192,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(PageUrl(pageName)), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(PageUrl(pageName))), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -273,7 +274,7 @@ namespace RssFeed_WebApp
                 //GET LINK
                 WebClient wcFull = new WebClient();
                 HtmlDocument docFull = new HtmlDocument();
-                docFull.Load(wcFull.OpenRead(url + strOS), Encoding.GetEncoding("ISO-8859-1"));
+                docFull.Load(new MemoryStream(wcFull.DownloadData(url + strOS)), Encoding.GetEncoding("ISO-8859-1"));
                 //GET LINK
 
                 //GET thumbnails and path
@@ -294,7 +295,7 @@ namespace RssFeed_WebApp
                     //GET images detail
                     WebClient wcDet = new WebClient();
                     HtmlDocument docDet = new HtmlDocument();
-                    docDet.Load(wcDet.OpenRead(url + nameFile), Encoding.GetEncoding("ISO-8859-1"));
+                    docDet.Load(new MemoryStream(wcDet.DownloadData(url + nameFile)), Encoding.GetEncoding("ISO-8859-1"));
 
                     HtmlNodeCollection nodesDetail = docDet.DocumentNode.SelectNodes("//div[@class='carousel-clip-region']/ul");
                     HtmlNodeCollection titles = nodesFull[totalNodes].SelectNodes(".//h1[@class='social_title']/a");
@@ -334,7 +335,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(PageUrl(pageName)), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(PageUrl(pageName))), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -421,7 +422,7 @@ namespace RssFeed_WebApp
             }
             
 
-            doc.Load(wc.OpenRead(url + @"agenda_doc/" + fileName), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"agenda_doc/" + fileName)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -466,7 +467,7 @@ namespace RssFeed_WebApp
             
             // Fetches the same page as Noticias but reads a different list, so the two feeds can
             // change independently when the page layout changes.
-            doc.Load(wc.OpenRead(url + @"noticias_all.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"noticias_all.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -546,7 +547,7 @@ namespace RssFeed_WebApp
             }
             
 
-            doc.Load(wc.OpenRead(url + fileName), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + fileName)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -586,7 +587,7 @@ namespace RssFeed_WebApp
                     HtmlDocument docL = new HtmlDocument();
                     // The same WebClient is reused for each day's detail request, so the requests
                     // run one after another.
-                    docL.Load(wc.OpenRead(url + dayLinks[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                    docL.Load(new MemoryStream(wc.DownloadData(url + dayLinks[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
                     HtmlNodeCollection divs = docL.DocumentNode.SelectNodes("//div[@id='box-a']");
                     HtmlNodeCollection date = divs[0].SelectNodes(".//h2");
                     result.AppendFormat("<fecha>{0}</fecha>", date[0].InnerText);
@@ -646,7 +647,7 @@ namespace RssFeed_WebApp
             //GET LINK
             WebClient wcFull = new WebClient();
             HtmlDocument docFull = new HtmlDocument();
-            docFull.Load(wcFull.OpenRead(url + strOS), Encoding.GetEncoding("ISO-8859-1"));
+            docFull.Load(new MemoryStream(wcFull.DownloadData(url + strOS)), Encoding.GetEncoding("ISO-8859-1"));
             //GET LINK
 
             //GET thumbnails and path
@@ -668,7 +669,7 @@ namespace RssFeed_WebApp
                 // processed. Exceptions from parsing further down are not caught.
                 try
                 {
-                    docDet.Load(wcDet.OpenRead(url + toIframeHtml), Encoding.GetEncoding("ISO-8859-1"));
+                    docDet.Load(new MemoryStream(wcDet.DownloadData(url + toIframeHtml)), Encoding.GetEncoding("ISO-8859-1"));
                 }
                 catch
                 {
@@ -719,7 +720,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"social_noche.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"social_noche.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -774,7 +775,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"social_dia.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"social_dia.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -829,7 +830,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"clinicas_tenis.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"clinicas_tenis.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -858,7 +859,7 @@ namespace RssFeed_WebApp
                 HtmlDocument docDet = new HtmlDocument();
 
 
-                docDet.Load(wc.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                docDet.Load(new MemoryStream(wc.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlNodeCollection divDeportes = docDet.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -893,7 +894,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"karts.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"karts.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -922,7 +923,7 @@ namespace RssFeed_WebApp
                 HtmlDocument docDet = new HtmlDocument();
 
 
-                docDet.Load(wc.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                docDet.Load(new MemoryStream(wc.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlNodeCollection divDeportes = docDet.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -961,7 +962,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url+ @"surf.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url+ @"surf.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -990,7 +991,7 @@ namespace RssFeed_WebApp
                 HtmlDocument docDet = new HtmlDocument();
 
 
-                docDet.Load(wc.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                docDet.Load(new MemoryStream(wc.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlNodeCollection divDeportes = docDet.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -1024,7 +1025,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"asialiga.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"asialiga.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1053,7 +1054,7 @@ namespace RssFeed_WebApp
                 HtmlDocument docDet = new HtmlDocument();
 
 
-                docDet.Load(wc.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                docDet.Load(new MemoryStream(wc.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlNodeCollection divDeportes = docDet.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -1088,7 +1089,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"deportes_all.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"deportes_all.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1117,7 +1118,7 @@ namespace RssFeed_WebApp
                 HtmlDocument docDet = new HtmlDocument();
 
 
-                docDet.Load(wc.OpenRead(url + titles[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                docDet.Load(new MemoryStream(wc.DownloadData(url + titles[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                 HtmlNodeCollection divDeportes = docDet.DocumentNode.SelectNodes("//div[@id='deportes']");
 
@@ -1153,7 +1154,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"noticias_all.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"noticias_all.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1198,7 +1199,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"guia_restaurantes.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"guia_restaurantes.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1260,7 +1261,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(url + @"en_el_camino.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"en_el_camino.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1318,7 +1319,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(strFile), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(strFile)), Encoding.GetEncoding("ISO-8859-1"));
 
             HtmlNodeCollection ulSemanaGastro = doc.DocumentNode.SelectNodes("//ul[@class='central_ul']");
 
@@ -1330,7 +1331,7 @@ namespace RssFeed_WebApp
             WebClient wcFull = new WebClient();
             HtmlDocument docFull = new HtmlDocument();
 
-            docFull.Load(wcFull.OpenRead(url + href), Encoding.GetEncoding("ISO-8859-1"));
+            docFull.Load(new MemoryStream(wcFull.DownloadData(url + href)), Encoding.GetEncoding("ISO-8859-1"));
 
 
             StringBuilder result = new StringBuilder();
@@ -1385,7 +1386,7 @@ namespace RssFeed_WebApp
 
                     //ADD
                     HtmlDocument docDet = new HtmlDocument();
-                    docDet.Load(wc.OpenRead(url + detailLinks[0].Attributes["href"].Value), Encoding.GetEncoding("ISO-8859-1"));
+                    docDet.Load(new MemoryStream(wc.DownloadData(url + detailLinks[0].Attributes["href"].Value)), Encoding.GetEncoding("ISO-8859-1"));
 
                     HtmlNodeCollection recomedados = docDet.DocumentNode.SelectNodes("//div[@id='recomendado']");
 
@@ -1436,7 +1437,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(strFile), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(strFile)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1475,7 +1476,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead(strFile), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(strFile)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1547,7 +1548,7 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(wc.OpenRead( url + @"index.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData( url + @"index.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             HtmlNodeCollection titleNodes = doc.DocumentNode.SelectNodes("//p[@class='varios_title']");
             HtmlNodeCollection textNodes = doc.DocumentNode.SelectNodes("//p[@class='varios_text']");
@@ -1600,7 +1601,7 @@ namespace RssFeed_WebApp
             HtmlDocument doc = new HtmlDocument();
 
 
-            doc.Load(wc.OpenRead(strFile), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(strFile)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -1668,7 +1669,7 @@ namespace RssFeed_WebApp
             HtmlDocument doc = new HtmlDocument();
 
 
-            doc.Load(wc.OpenRead(url + @"index.php"), Encoding.GetEncoding("ISO-8859-1"));
+            doc.Load(new MemoryStream(wc.DownloadData(url + @"index.php")), Encoding.GetEncoding("ISO-8859-1"));
 
             HtmlNodeCollection ulFotos = doc.DocumentNode.SelectNodes("//ul[@class='social_fotos']");
             HtmlNodeCollection hrefs = ulFotos[0].SelectNodes(".//li/a");
