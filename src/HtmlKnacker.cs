@@ -1749,13 +1749,13 @@ namespace RssFeed_WebApp
             //  signo de exlamación y de interrogación
             result.Replace("&iexcl;", "¡");
             result.Replace("&iquest;", "¿");
+            result.Replace("&acute;", "'");
+            result.Replace("&#160;", " ");
 
             // Every ampersand still left becomes the numeric reference &#38;, so any entity meant
             // to become a real character must be replaced above this line. Once it runs, such an
             // entity no longer starts with a bare ampersand.
             result.Replace("&", "&#38;");
-            result.Replace("&acute;", "'");
-            result.Replace("&#160;", " ");
             
             
             return result.ToString();

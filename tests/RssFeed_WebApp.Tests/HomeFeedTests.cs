@@ -58,7 +58,7 @@ namespace RssFeed_WebApp.Tests
             var items = Feed.Items("home-noticias-bottom");
             Assert.Equal("¡Ojo con el tránsito!", items[1].Value("title"));
             Assert.Equal("Desvío en el kilómetro 42 - Panamericana Sur.", items[1].Value("description"));
-            Assert.Equal("El muelle renovado recibe botes desde el lunes temprano.", items[0].Value("description"));
+            Assert.Equal("El muelle de l'Ancla recibe botes desde el lunes temprano a las 6.", items[0].Value("description"));
             Assert.Contains("Pucusana &#38; San Bartolo", Feed.Raw("home-noticias-bottom"));
         }
 

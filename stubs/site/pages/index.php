@@ -18,7 +18,7 @@
 </dl></li>
 </ul>
 <p class="varios_title"><a href="noticia_muelle.php">Reabren el muelle de Pucusana & San Bartolo</a></p>
-<p class="varios_text">El muelle renovado recibe botes desde el lunes&nbsp;temprano.</p>
+<p class="varios_text">El muelle de l&acute;Ancla recibe botes desde el lunes&nbsp;temprano a&#160;las 6.</p>
 <p class="varios_title"><a href="noticia_transito.php">&iexcl;Ojo con el tr&aacute;nsito!</a></p>
 <p class="varios_text">Desv&iacute;o en el kil&oacute;metro 42 &ndash; Panamericana Sur.</p>
 <p class="ver_mas"><a href="noticias_all.php">Ver m&aacute;s noticias</a></p>
