@@ -22,6 +22,11 @@ namespace RssFeed_WebApp.Tests
         {
             HttpResponseMessage response = Get(query);
             response.EnsureSuccessStatusCode();
+            return Text(response);
+        }
+
+        public static string Text(HttpResponseMessage response)
+        {
             return response.Content.ReadAsStringAsync().Result;
         }
 
