@@ -199,9 +199,9 @@ namespace RssFeed_WebApp
             result.Append("<rss version=\"2.0\">");
             result.Append("<channel>");
             result.Append("<title>Verano Cybeno - Noticias - Detalle</title> ");
-            // The link is the raw page name appended to the base, not the normalized URL that
-            // PageUrl checked.
-            result.AppendFormat("<link>{0}{1}</link>", url, pageName);
+            // The link is the URL that PageUrl checked; its escaping keeps markup characters of the
+            // page name out of the XML.
+            result.AppendFormat("<link>{0}</link>", PageUrl(pageName));
             result.Append("<description>xxx</description>");
             result.Append("<image>");
             result.AppendFormat("<url>{0}images/logo-cybeno.png</url>", url);
@@ -342,7 +342,7 @@ namespace RssFeed_WebApp
             result.Append("<rss version=\"2.0\">");
             result.Append("<channel>");
             result.Append("<title>Verano Cybeno - Noticias - Detalle</title> ");
-            result.AppendFormat("<link>{0}{1}</link>", url, pageName);
+            result.AppendFormat("<link>{0}</link>", PageUrl(pageName));
             result.Append("<description>xxx</description>");
             result.Append("<image>");
             result.AppendFormat("<url>{0}images/logo-cybeno.png</url>", url);

@@ -86,6 +86,11 @@ namespace RssFeed_WebApp.Tests
             var news = Feed.Items("noticia-detalle&url=noticia_muelle.php").Single();
             Assert.Equal("Muelle nuevo en Pucusana", news.Value("title"));
             Assert.Equal("<p>Los pescadores artesanales estrenan un muelle de concreto.</p><p>La obra costó dos millones de soles.</p>", news.Value("description"));
+            foreach (string query in new[] { "gastronomia-enelcamino-detalle&url=restaurante_la_caleta.php", "noticia-detalle&url=noticia_muelle.php" })
+            {
+                string link = (string)XDocument.Parse(Feed.Raw(query + "%3Fprecio%3C100")).Descendants("link").First();
+                Assert.Equal("http://127.0.0.1:8081/pages/" + query.Split('=').Last() + "?precio%3C100", link);
+            }
         }
 
         [Fact]
