@@ -192,7 +192,8 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(new MemoryStream(wc.DownloadData(PageUrl(pageName))), Encoding.GetEncoding("ISO-8859-1"));
+            string pageUrl = PageUrl(pageName);
+            doc.Load(new MemoryStream(wc.DownloadData(pageUrl)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
@@ -201,7 +202,7 @@ namespace RssFeed_WebApp
             result.Append("<title>Verano Cybeno - Noticias - Detalle</title> ");
             // The link is the URL that PageUrl checked; its escaping keeps markup characters of the
             // page name out of the XML.
-            result.AppendFormat("<link>{0}</link>", PageUrl(pageName));
+            result.AppendFormat("<link>{0}</link>", pageUrl);
             result.Append("<description>xxx</description>");
             result.Append("<image>");
             result.AppendFormat("<url>{0}images/logo-cybeno.png</url>", url);
@@ -335,14 +336,15 @@ namespace RssFeed_WebApp
             WebClient wc = new WebClient();
             HtmlDocument doc = new HtmlDocument();
 
-            doc.Load(new MemoryStream(wc.DownloadData(PageUrl(pageName))), Encoding.GetEncoding("ISO-8859-1"));
+            string pageUrl = PageUrl(pageName);
+            doc.Load(new MemoryStream(wc.DownloadData(pageUrl)), Encoding.GetEncoding("ISO-8859-1"));
 
             StringBuilder result = new StringBuilder();
             result.Append("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
             result.Append("<rss version=\"2.0\">");
             result.Append("<channel>");
             result.Append("<title>Verano Cybeno - Noticias - Detalle</title> ");
-            result.AppendFormat("<link>{0}</link>", PageUrl(pageName));
+            result.AppendFormat("<link>{0}</link>", pageUrl);
             result.Append("<description>xxx</description>");
             result.Append("<image>");
             result.AppendFormat("<url>{0}images/logo-cybeno.png</url>", url);
