@@ -113,16 +113,7 @@ namespace RssFeed_WebApp
             }
 
 
-            // The finished text is copied out and the builder is cleared, so strFinal ends up
-            // holding only the output of ReplaceCharacters.
-            StringBuilder sb = new StringBuilder(strFinal.ToString());
-            strFinal.Length = 0;
-            strFinal.Append(ReplaceCharacters(sb));
-            
-            
-
-
-            return strFinal.ToString();
+            return ReplaceCharacters(strFinal);
 
         } //DoWork
 
