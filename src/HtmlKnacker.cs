@@ -219,15 +219,15 @@ namespace RssFeed_WebApp
             }
             result.AppendFormat("<description><![CDATA[{0}]]></description>", parags.ToString());
 
-            HtmlNodeCollection hrefs = nodes[0].SelectNodes(".//img");
-            // If the block has no img, hrefs is null and this loop throws. It has no null guard
+            HtmlNodeCollection imgs = nodes[0].SelectNodes(".//img");
+            // If the block has no img, imgs is null and this loop throws. It has no null guard
             // like the one in GastronomiaGuiaRestaurantes.
-            for (int i = 0; i < hrefs.Count; i++)
+            for (int i = 0; i < imgs.Count; i++)
             {
                 result.Append("<image>");
                 // Image sources are taken as paths relative to the site base and are simply
                 // appended to it, so a src that is already absolute ends up doubled.
-                result.AppendFormat("<url>{0}{1}</url>", url, hrefs[i].Attributes["src"].Value);
+                result.AppendFormat("<url>{0}{1}</url>", url, imgs[i].Attributes["src"].Value);
                 result.Append("</image>");
             }
             //GET TITLE AND DESCRIPTION
@@ -360,11 +360,11 @@ namespace RssFeed_WebApp
             result.AppendFormat("<description><![CDATA[{0}]]></description>", parags.ToString());
 
             // A news body without images gives null here, and the loop throws.
-            HtmlNodeCollection hrefs = nodes[0].SelectNodes(".//img");
-            for (int i = 0; i < hrefs.Count; i++)
+            HtmlNodeCollection imgs = nodes[0].SelectNodes(".//img");
+            for (int i = 0; i < imgs.Count; i++)
             {
                 result.Append("<image>");
-                result.AppendFormat("<url>{0}{1}</url>", url, hrefs[i].Attributes["src"].Value);
+                result.AppendFormat("<url>{0}{1}</url>", url, imgs[i].Attributes["src"].Value);
                 result.Append("</image>");
             }
             //GET TITLE AND DESCRIPTION
@@ -440,8 +440,8 @@ namespace RssFeed_WebApp
                 HtmlNodeCollection dtNodesTitle = dayInfo[dtNode].SelectNodes(".//dt[@class='title']");
                 result.AppendFormat("<title>{0}</title>", dtNodesTitle[0].InnerText);
 
-                HtmlNodeCollection dtNodes = dayInfo[dtNode].SelectNodes(".//dd[@class='texto']");
-                result.AppendFormat("<description><![CDATA[{0}]]></description>", dtNodes[0].InnerHtml);
+                HtmlNodeCollection ddNodes = dayInfo[dtNode].SelectNodes(".//dd[@class='texto']");
+                result.AppendFormat("<description><![CDATA[{0}]]></description>", ddNodes[0].InnerHtml);
                 result.Append("</item>");
             }
             result.Append("</channel>");
@@ -584,25 +584,25 @@ namespace RssFeed_WebApp
                     HtmlNodeCollection divs = docL.DocumentNode.SelectNodes("//div[@id='box-a']");
                     HtmlNodeCollection date = divs[0].SelectNodes(".//h2");
                     result.AppendFormat("<fecha>{0}</fecha>", date[0].InnerText);
-                    HtmlNodeCollection dts = divs[0].SelectNodes(".//dd[@class='texto']");
-                    HtmlNodeCollection dds = divs[0].SelectNodes(".//dt[@class='title']");
+                    HtmlNodeCollection dds = divs[0].SelectNodes(".//dd[@class='texto']");
+                    HtmlNodeCollection dts = divs[0].SelectNodes(".//dt[@class='title']");
                     StringBuilder parags = new StringBuilder();
 
                     // The k-th text dd is paired with the k-th title dt. The detail page must have
-                    // as many dt titles as dd texts, or dds[k] throws.
-                    for (int k = 0; k < dts.Count; k++)
+                    // as many dt titles as dd texts, or dts[k] throws.
+                    for (int k = 0; k < dds.Count; k++)
                     {
-                        parags.AppendFormat("<p><strong>{0}</strong><br />", dds[k].InnerText);
-                        parags.AppendFormat("{0}</p>", dts[k].InnerHtml);
+                        parags.AppendFormat("<p><strong>{0}</strong><br />", dts[k].InnerText);
+                        parags.AppendFormat("{0}</p>", dds[k].InnerHtml);
                     }
                     result.AppendFormat("<description><![CDATA[{0}]]></description>", parags.ToString());
 
-                    HtmlNodeCollection hrefs = dayLinks[0].SelectNodes(".//img");
+                    HtmlNodeCollection imgs = dayLinks[0].SelectNodes(".//img");
 
-                    if (hrefs != null)
+                    if (imgs != null)
                     {
                         result.Append("<image>");
-                        result.AppendFormat("<url>{0}{1}</url>", url, hrefs[0].Attributes["src"].Value);
+                        result.AppendFormat("<url>{0}{1}</url>", url, imgs[0].Attributes["src"].Value);
                         result.AppendFormat("<link>{0}{1}</link>", url, dayLinks[0].Attributes["href"].Value);
                         result.Append("</image>");
                     }
