@@ -1482,10 +1482,10 @@ namespace RssFeed_WebApp
             HtmlNodeCollection secTiempo = doc.DocumentNode.SelectNodes("//table[@id='tablawid']");
 
 
-            HtmlNodeCollection fonts = secTiempo[0].SelectNodes(".//tr/td/table");
+            HtmlNodeCollection tables = secTiempo[0].SelectNodes(".//tr/td/table");
 
-            HtmlNodeCollection boldFonts = fonts[0].SelectNodes(".//tr/td/b/font");
-            HtmlNodeCollection normalFonts = fonts[0].SelectNodes(".//tr/td/font");
+            HtmlNodeCollection boldFonts = tables[0].SelectNodes(".//tr/td/b/font");
+            HtmlNodeCollection normalFonts = tables[0].SelectNodes(".//tr/td/font");
 
             result.Append("<item>");
             result.Append("<title>Hoy</title>");
@@ -1493,19 +1493,19 @@ namespace RssFeed_WebApp
             // "28/19".
             result.AppendFormat("<description>{0}/{1}</description>", boldFonts[0].InnerText, normalFonts[0].InnerText);
 
-            HtmlNodeCollection imgs = fonts[0].SelectNodes(".//tr/td/img");
+            HtmlNodeCollection imgs = tables[0].SelectNodes(".//tr/td/img");
             result.Append("<image>");
             // The widget's image src values are written as they are, with no site base prefix.
             result.AppendFormat("<url>{0}</url>", imgs[0].Attributes["src"].Value);
             result.Append("</image>");
             result.Append("</item>");
 
-            HtmlNodeCollection fonts2 = fonts[1].SelectNodes(".//tr/td");
+            HtmlNodeCollection cells = tables[1].SelectNodes(".//tr/td");
             result.Append("<item>");
-            result.AppendFormat("<title>{0}</title>", fonts2[0].InnerText);
-            result.AppendFormat("<description><![CDATA[{0}]]></description>", fonts2[1].InnerHtml);
+            result.AppendFormat("<title>{0}</title>", cells[0].InnerText);
+            result.AppendFormat("<description><![CDATA[{0}]]></description>", cells[1].InnerHtml);
 
-            imgs = fonts[1].SelectNodes(".//tr/td/img");
+            imgs = tables[1].SelectNodes(".//tr/td/img");
             result.Append("<image>");
             result.AppendFormat("<url>{0}</url>", imgs[0].Attributes["src"].Value);
             result.Append("</image>");
@@ -1513,10 +1513,10 @@ namespace RssFeed_WebApp
 
             // The third item reuses the image list from the second table and takes its second
             // entry, so that table must contain at least two images.
-            fonts2 = fonts[1].SelectNodes(".//tr/table/tr/td");
+            cells = tables[1].SelectNodes(".//tr/table/tr/td");
             result.Append("<item>");
-            result.AppendFormat("<title>{0}</title>", fonts2[0].InnerText);
-            result.AppendFormat("<description><![CDATA[{0}]]></description>", fonts2[1].InnerHtml);
+            result.AppendFormat("<title>{0}</title>", cells[0].InnerText);
+            result.AppendFormat("<description><![CDATA[{0}]]></description>", cells[1].InnerHtml);
 
             result.Append("<image>");
             result.AppendFormat("<url>{0}</url>", imgs[1].Attributes["src"].Value);
