@@ -244,17 +244,17 @@ namespace RssFeed_WebApp
         /// </summary>
         private static string SocialCustomXML(string tag){
             char q = '"';
-            string strOS = "social_dia.php";
+            string pageName = "social_dia.php";
             switch (tag)
             {
                 case "dia":
-                    strOS = "social_dia.php";
+                    pageName = "social_dia.php";
                     break;
                 case "noche":
-                    strOS = "social_noche.php";
+                    pageName = "social_noche.php";
                     break;
                 case "top":
-                    strOS = "social_top_all.php";
+                    pageName = "social_top_all.php";
                     break;
             }
             
@@ -266,7 +266,7 @@ namespace RssFeed_WebApp
                 //GET LINK
                 WebClient wcFull = new WebClient();
                 HtmlDocument docFull = new HtmlDocument();
-                docFull.Load(new MemoryStream(wcFull.DownloadData(url + strOS)), Encoding.GetEncoding("ISO-8859-1"));
+                docFull.Load(new MemoryStream(wcFull.DownloadData(url + pageName)), Encoding.GetEncoding("ISO-8859-1"));
                 //GET LINK
 
                 //GET thumbnails and path
@@ -630,7 +630,7 @@ namespace RssFeed_WebApp
         private static string SocialesTopSemana()
         {
             char q = '"';
-            string strOS = "social_top_all.php";
+            string pageName = "social_top_all.php";
 
             StringBuilder sbXML = new StringBuilder();
             sbXML.AppendFormat("<?xml version={0}1.0{0} encoding={0}utf-8{0} ?>", q);
@@ -640,7 +640,7 @@ namespace RssFeed_WebApp
             //GET LINK
             WebClient wcFull = new WebClient();
             HtmlDocument docFull = new HtmlDocument();
-            docFull.Load(new MemoryStream(wcFull.DownloadData(url + strOS)), Encoding.GetEncoding("ISO-8859-1"));
+            docFull.Load(new MemoryStream(wcFull.DownloadData(url + pageName)), Encoding.GetEncoding("ISO-8859-1"));
             //GET LINK
 
             //GET thumbnails and path
