@@ -294,16 +294,16 @@ namespace RssFeed_WebApp
                     // Thumbnails (img) and paths (a) come from the same carousel li/a pairs and
                     // are matched by index i below. Every carousel link must contain an img, or
                     // nodesPath[i] drifts from its thumbnail.
-                    HtmlNodeCollection nodesFichaTecnica = nodesDetail[0].SelectNodes(".//li/a/img");
+                    HtmlNodeCollection nodesThumb = nodesDetail[0].SelectNodes(".//li/a/img");
                     HtmlNodeCollection nodesPath = nodesDetail[0].SelectNodes(".//li/a");
                     HtmlNodeCollection info = nodesFull[totalNodes].SelectNodes(".//p[@class='social_texto']");
                     
-                    for (int i = 0; i < nodesFichaTecnica.Count; i++)
+                    for (int i = 0; i < nodesThumb.Count; i++)
                     {
                         // Every carousel image repeats the gallery's title and info, so one
                         // gallery with N images gives N items that share the same text.
                         sbXML.AppendFormat("<item type={0}{1}{0}>",q,typeImage);
-                            sbXML.AppendFormat("<thumb>{0}{1}</thumb>", url, nodesFichaTecnica[i].Attributes["src"].Value);
+                            sbXML.AppendFormat("<thumb>{0}{1}</thumb>", url, nodesThumb[i].Attributes["src"].Value);
                             sbXML.AppendFormat("<path>{0}{1}</path>", url, nodesPath[i].Attributes["href"].Value);
                             sbXML.AppendFormat("<title>{0}</title>", titles[0].InnerText);
                             sbXML.AppendFormat("<info><![CDATA[{0}]]></info>", info[0].InnerHtml);
